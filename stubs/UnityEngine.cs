@@ -134,11 +134,12 @@ namespace UnityEngine
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
         {
             hitInfo = default;
+            BoxCollider.all.RemoveAll(box => !box);
             foreach (var box in BoxCollider.all)
             {
                 var p = box.transform.position;
                 float distance = p.z - 0.5f - ray.origin.z;
-                if (box && box.gameObject.activeSelf && Math.Abs(ray.origin.x - p.x) <= 0.5f
+                if (box.gameObject.activeSelf && Math.Abs(ray.origin.x - p.x) <= 0.5f
                     && Math.Abs(ray.origin.y - p.y) <= 0.5f && distance >= 0 && distance <= maxDistance)
                 {
                     maxDistance = distance;
