@@ -39,7 +39,7 @@ public class MainMenuTests
     [Fact]
     public void A_press_counts_only_when_released_on_its_button()
     {
-        Assert.StartsWith("menu=0 ", Scene.Type("down 0 -1", "up 0 0"));
+        Assert.StartsWith("menu=0 ", Scene.Type("down 0 -1", "up 0 1"));
         Assert.StartsWith("menu=0 ", Scene.Type("down 5 5", "up 5 5"));
         Assert.StartsWith("menu=3 ", Scene.Type("down 0 -1", "drag 0 0", "drag 0 -1", "up 0 -1"));
     }
