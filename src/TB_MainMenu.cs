@@ -45,7 +45,7 @@ public class TB_MainMenu : MonoBehaviour
                 touch = Input.GetTouch(0);
             }
             Ray ray = Camera.main.ScreenPointToRay(InputTools.Get_Position(touch));
-            RaycastHit raycastHit = default(RaycastHit);
+            RaycastHit raycastHit;
             GameObject touched_object;
             if (InputTools.Phase_is_Began(touch))
             { //first phase
@@ -123,11 +123,10 @@ public class TB_MainMenu : MonoBehaviour
         if (touched_object == this.OBJ_B_MM_HIGH_SCORES)
         {
             //move main menu to left
-            float new_x = HIGHSCORE_MENU_POS_X;
             // Only x changes. It picks the panel in view: -6 high scores, 0 main, 3 play modes, -3
             // player count.
             Vector3 new_position = MENU_TRANSFORM.localPosition;
-            new_position.x = new_x;
+            new_position.x = HIGHSCORE_MENU_POS_X;
             MENU_TRANSFORM.localPosition = new_position;
             //tell scoreboard to show up
             TBState.tb_game_script.S_SCOREBOARD_TOOL.StartCoroutine_Auto(
@@ -140,17 +139,15 @@ public class TB_MainMenu : MonoBehaviour
         }
         else if (touched_object == this.OBJ_B_MM_PLAY)
         {
-            float new_x = PLAY_MENU_POS_X;
             Vector3 new_position = MENU_TRANSFORM.localPosition;
-            new_position.x = new_x;
+            new_position.x = PLAY_MENU_POS_X;
             MENU_TRANSFORM.localPosition = new_position;
         }
         else if (touched_object == this.OBJ_B_HS_BACK_TO_MAIN || touched_object == this.OBJ_B_PM_BACK_TO_MAIN)
         {
             //move main menu back to main position
-            float new_x = MAIN_MENU_POS_X;
             Vector3 new_position = MENU_TRANSFORM.localPosition;
-            new_position.x = new_x;
+            new_position.x = MAIN_MENU_POS_X;
             MENU_TRANSFORM.localPosition = new_position;
         }
         else if (touched_object == this.OBJ_B_PM_SOLO_GAME)
@@ -165,9 +162,8 @@ public class TB_MainMenu : MonoBehaviour
         else if (touched_object == this.OBJ_B_PM_VS_PLAYER)
         {
             //move current menu to left
-            float new_x = VSPLAYER_MENU_POS_X;
             Vector3 new_position = MENU_TRANSFORM.localPosition;
-            new_position.x = new_x;
+            new_position.x = VSPLAYER_MENU_POS_X;
             MENU_TRANSFORM.localPosition = new_position;
         }
         else if (touched_object == this.OBJ_B_VP_2_PLAYERS)
@@ -184,9 +180,8 @@ public class TB_MainMenu : MonoBehaviour
         }
         else if (touched_object == this.OBJ_B_VP_BACK_TO_PLAY)
         {
-            float new_x = PLAY_MENU_POS_X;
             Vector3 new_position = MENU_TRANSFORM.localPosition;
-            new_position.x = new_x;
+            new_position.x = PLAY_MENU_POS_X;
             MENU_TRANSFORM.localPosition = new_position;
         }
     }
