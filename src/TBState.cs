@@ -4,7 +4,7 @@ public class TBState : MonoBehaviour
 {
     public static TB_MainMenu tb_main_menu_script;
     public static TB_Game tb_game_script;
-    public static TB_SelectionScreen TB_selction_screen_script;
+    public static TB_SelectionScreen TB_selection_screen_script;
     public static string game_type = "";
     public static int number_of_players;
     /// <summary>

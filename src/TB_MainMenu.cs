@@ -109,7 +109,7 @@ public class TB_MainMenu : MonoBehaviour
     {
         TBState.game_type = game_type;
         TBState.number_of_players = num_of_players;
-        TBState.TB_selction_screen_script.Start_Selection_Screen();
+        TBState.TB_selection_screen_script.Start_Selection_Screen();
         Object.Destroy(this.gameObject);
     }
     public virtual void Button_Down(GameObject touched_object)
