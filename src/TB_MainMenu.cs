@@ -21,10 +21,6 @@ public class TB_MainMenu : MonoBehaviour
     private float VSPLAYER_MENU_POS_X = -3;
     private bool m_original_button_cancelled;
     private GameObject m_down_button;
-    /// <summary>
-    /// Clears the pressed state when a press starts; Button_Cancel sets it. It lets a drag back
-    /// onto the pressed button re-arm it.
-    /// </summary>
     public virtual void Awake()
     {
         // Static state is reset each time the menu loads, before this instance registers itself in
@@ -112,6 +108,10 @@ public class TB_MainMenu : MonoBehaviour
         TBState.TB_selection_screen_script.Start_Selection_Screen();
         Object.Destroy(this.gameObject);
     }
+    /// <summary>
+    /// Clears the cancel flag when a press starts; Button_Cancel sets it. It lets a drag back
+    /// onto the pressed button re-arm it.
+    /// </summary>
     public virtual void Button_Down(GameObject touched_object)
     {
         m_original_button_cancelled = false;
@@ -134,7 +134,7 @@ public class TB_MainMenu : MonoBehaviour
         }
         else if (touched_object == this.OBJ_B_MM_GET_GOBBLEGATOR)
         {
-            //point bowser to apple site
+            //point browser to apple site
             Application.OpenURL("http://itunes.apple.com/us/app/gobblegator/idYOUR_APP_ID?mt=8");
         }
         else if (touched_object == this.OBJ_B_MM_PLAY)
